@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public enum ItemKind
+{
+    Score
+}
+
+public class ItemCount
+{
+    public ItemKind ItemKind;
+    public int Count;
+}
