@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Random = UnityEngine.Random;
 
@@ -114,7 +115,7 @@ public class Minimap : MinimapAbstract
             }
         }
         cells.Clear();
-        foreach (Transform child in GetMapPanel().transform)
+        foreach (Transform child in GetMapPanel().transform.Cast<Transform>().ToList())
         {
             NGUITools.DestroyImmediate(child.gameObject);
         }

@@ -48,7 +48,7 @@ namespace UnityEngine
             get { return parentTransform; }
             set { parentTransform?.children.Remove(this); parentTransform = value; value?.children.Add(this); }
         }
-        public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
+        public IEnumerator GetEnumerator() { for (int i = 0; i < children.Count; i++) yield return children[i]; }
     }
 
     public struct Vector3

@@ -49,7 +49,8 @@ public class Tests
     public void MinimapDrawsAvailableCellsOnceOnClearedPanel()
     {
         GameObject panel = new GameObject();
-        new GameObject().transform.parent = panel.transform;
+        for (int i = 0; i < 3; i++)
+            new GameObject().transform.parent = panel.transform;
         Minimap minimap = panel.AddComponent<Minimap>();
         minimap.spritePrefab = new GameObject().AddComponent<CellConfigSprite>();
         LevelConfig level = Level(2, 3);
