@@ -77,8 +77,6 @@ namespace UnityEngine
         public static float deltaTime;
     }
 
-    public static class Random { }
-
     public static class Debug
     {
         public static void Log(object message) { Console.WriteLine(message); }
