@@ -48,8 +48,7 @@ public class Minimap : MinimapAbstract
                     CellConfig cellConfig = levelConfig.rows[j].cells[i];
                     if (cellConfig.isAvalable)
                     {
-                        CellConfigSprite cell = null;
-                        cell = GetCell(i, j);
+                        CellConfigSprite cell = GetCell(i, j);
                         if (cell == null)
                         {
                             cell = NGUITools.AddChild(GetMapPanel(), spritePrefab.gameObject).GetComponent<CellConfigSprite>();
