@@ -46,8 +46,7 @@ public class ScoresPanel : TargetItem
 	private int GetCurrentScore()
 	{
 		// Outside a running game the score reads 0.
-		bool inProgress = GameLogicAbstract.GameInProgress();
-		if (!inProgress)
+		if (!GameLogicAbstract.GameInProgress())
 		{
 			return 0;
 		}
@@ -101,7 +100,7 @@ public class ScoresPanel : TargetItem
         {
             // A target score of 0 gives a float division result of infinity or NaN, not an
             // exception.
-            progress.value = (float)GetCurrentScore() / (float)targetScore;
+            progress.value = (float)GetCurrentScore() / targetScore;
         }
         if (score != null)
         {
